@@ -60,7 +60,7 @@ namespace MyselfFormsControl
             
             // Items are appended only for a right-click on a column header, and after the
             // translation loop, so they are never looked up in the dictionary.
-            if (e.Allow && e.HitInfo.InColumnPanel)
+            if (e.Allow && e.HitInfo.InColumnPanel && null != e.HitInfo.Column)
             {
                 string ss1 = "锁定/解除锁定列";
                 // The handlers capture e and read e.HitInfo.Column only when the item is clicked.

@@ -56,11 +56,12 @@ public class MyGridViewTests
     }
 
     [Theory]
-    [InlineData(true, false)]
-    [InlineData(false, true)]
-    public void NoItemsOutsideTheColumnHeaderOrWithAllowOff(bool allow, bool inColumnPanel)
+    [InlineData(true, false, true)]
+    [InlineData(false, true, true)]
+    [InlineData(true, true, false)]
+    public void NoItemsOutsideTheColumnHeaderOrWithAllowOff(bool allow, bool inColumnPanel, bool onColumn)
     {
-        Assert.Empty(RightClick(new GridColumn(), allow, inColumnPanel));
+        Assert.Empty(RightClick(onColumn ? new GridColumn() : null, allow, inColumnPanel));
     }
 
     [Fact]
