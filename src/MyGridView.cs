@@ -44,7 +44,7 @@ namespace MyselfFormsControl
         {
             //编辑菜成项
             if (null == e || null == e.Menu) return;
-            DXMenuItemCollection menuItems = ((DXSubMenuItem)e.Menu).Items;
+            DXMenuItemCollection menuItems = e.Menu.Items;
             for (int i = 0; i < menuItems.Count; i++)
             {
                 DXMenuItem item = menuItems[i];
