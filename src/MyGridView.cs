@@ -62,19 +62,15 @@ namespace MyselfFormsControl
             // translation loop, so they are never looked up in the dictionary.
             if (e.Allow && e.HitInfo.InColumnPanel && null != e.HitInfo.Column)
             {
-                string ss1 = "锁定/解除锁定列";
                 // The handlers capture e and read e.HitInfo.Column only when the item is clicked.
-                DXMenuItem item1 = new DXMenuItem(ss1, delegate(object s, EventArgs ev) { lockUnlockColumn(e.HitInfo.Column); }, MyselfFormsControl.Properties.Resources.left);
+                DXMenuItem item1 = new DXMenuItem("锁定/解除锁定列", delegate(object s, EventArgs ev) { lockUnlockColumn(e.HitInfo.Column); }, MyselfFormsControl.Properties.Resources.left);
                 menuItems.Add(item1);
 
                 DXSubMenuItem itemAlign = new DXSubMenuItem("对齐方式");
                 itemAlign.Image = MyselfFormsControl.Properties.Resources.align;
-                string ss2 = "左";
-                DXMenuItem item2 = new DXMenuItem(ss2, delegate(object s, EventArgs ev) { setColumnAlign(e.HitInfo.Column, HorzAlignment.Near); }, MyselfFormsControl.Properties.Resources.align_left);
-                string ss3 = "中";
-                DXMenuItem item3 = new DXMenuItem(ss3, delegate(object s, EventArgs ev) { setColumnAlign(e.HitInfo.Column, HorzAlignment.Center); }, MyselfFormsControl.Properties.Resources.align_center);
-                string ss4 = "右";
-                DXMenuItem item4 = new DXMenuItem(ss4, delegate(object s, EventArgs ev) { setColumnAlign(e.HitInfo.Column, HorzAlignment.Far); }, MyselfFormsControl.Properties.Resources.aling_right);
+                DXMenuItem item2 = new DXMenuItem("左", delegate(object s, EventArgs ev) { setColumnAlign(e.HitInfo.Column, HorzAlignment.Near); }, MyselfFormsControl.Properties.Resources.align_left);
+                DXMenuItem item3 = new DXMenuItem("中", delegate(object s, EventArgs ev) { setColumnAlign(e.HitInfo.Column, HorzAlignment.Center); }, MyselfFormsControl.Properties.Resources.align_center);
+                DXMenuItem item4 = new DXMenuItem("右", delegate(object s, EventArgs ev) { setColumnAlign(e.HitInfo.Column, HorzAlignment.Far); }, MyselfFormsControl.Properties.Resources.aling_right);
                 itemAlign.Items.Add(item2);
                 itemAlign.Items.Add(item3);
                 itemAlign.Items.Add(item4);
