@@ -63,17 +63,17 @@ namespace MyselfFormsControl
             if (e.Allow && e.HitInfo.InColumnPanel && null != e.HitInfo.Column)
             {
                 // The handlers capture e and read e.HitInfo.Column only when the item is clicked.
-                DXMenuItem item1 = new DXMenuItem("锁定/解除锁定列", delegate(object s, EventArgs ev) { lockUnlockColumn(e.HitInfo.Column); }, MyselfFormsControl.Properties.Resources.left);
-                menuItems.Add(item1);
+                DXMenuItem itemLock = new DXMenuItem("锁定/解除锁定列", delegate(object s, EventArgs ev) { lockUnlockColumn(e.HitInfo.Column); }, MyselfFormsControl.Properties.Resources.left);
+                menuItems.Add(itemLock);
 
                 DXSubMenuItem itemAlign = new DXSubMenuItem("对齐方式");
                 itemAlign.Image = MyselfFormsControl.Properties.Resources.align;
-                DXMenuItem item2 = new DXMenuItem("左", delegate(object s, EventArgs ev) { setColumnAlign(e.HitInfo.Column, HorzAlignment.Near); }, MyselfFormsControl.Properties.Resources.align_left);
-                DXMenuItem item3 = new DXMenuItem("中", delegate(object s, EventArgs ev) { setColumnAlign(e.HitInfo.Column, HorzAlignment.Center); }, MyselfFormsControl.Properties.Resources.align_center);
-                DXMenuItem item4 = new DXMenuItem("右", delegate(object s, EventArgs ev) { setColumnAlign(e.HitInfo.Column, HorzAlignment.Far); }, MyselfFormsControl.Properties.Resources.aling_right);
-                itemAlign.Items.Add(item2);
-                itemAlign.Items.Add(item3);
-                itemAlign.Items.Add(item4);
+                DXMenuItem itemLeft = new DXMenuItem("左", delegate(object s, EventArgs ev) { setColumnAlign(e.HitInfo.Column, HorzAlignment.Near); }, MyselfFormsControl.Properties.Resources.align_left);
+                DXMenuItem itemCenter = new DXMenuItem("中", delegate(object s, EventArgs ev) { setColumnAlign(e.HitInfo.Column, HorzAlignment.Center); }, MyselfFormsControl.Properties.Resources.align_center);
+                DXMenuItem itemRight = new DXMenuItem("右", delegate(object s, EventArgs ev) { setColumnAlign(e.HitInfo.Column, HorzAlignment.Far); }, MyselfFormsControl.Properties.Resources.aling_right);
+                itemAlign.Items.Add(itemLeft);
+                itemAlign.Items.Add(itemCenter);
+                itemAlign.Items.Add(itemRight);
                 menuItems.Add(itemAlign);
             }
             else if (e.Allow && e.HitInfo.InGroupPanel)
